@@ -518,7 +518,14 @@ namespace WindowsApp5
         private void wintmr_Tick(object sender, EventArgs e)
         {
             if (this.Voices > 25)
+            {
                 this.winimg.Top -= 2;
+                // At Top 21 or higher on screen the rise is undone, so the figure stops at the top.
+                if (this.winimg.Top <= 21)
+                {
+                    this.winimg.Top += 2;
+                }
+            }
             else
             {
                 this.winimg.Top += 2;
@@ -527,43 +534,36 @@ namespace WindowsApp5
                 if (this.winimg.Top >= 905)
                 {
                     this.winimg.Top -= 2;
-                    // This check is reached only right after Top was at least 905, so it cannot be
-                    // true here.
-                    if (this.winimg.Top <= 21)
-                    {
-                        this.winimg.Top += 2;
-                    }
                 }
             }
         }
 
         /// <summary>
-        /// Each bar moves by 0 px per tick here.
+        /// Each bar moves left 2 px per tick, the figure's pace.
         /// </summary>
         private void blktmr_Tick(object sender, EventArgs e)
         {
-            PictureBox2.Left += 0;
-            PictureBox3.Left += 0;
-            PictureBox4.Left += 0;
+            PictureBox2.Left -= 2;
+            PictureBox3.Left -= 2;
+            PictureBox4.Left -= 2;
 
-            // The checks are nested, so bar 3 is recycled only in a tick where bar 2 is also
-            // recycled, and bar 4 only when both are.
+            // Each bar that has left the window on the left comes back on the right on its own.
             if (this.PictureBox2.Left <= -23)
             {
                 this.PictureBox2.Left = 1771;
                 // Rnd gives values in [0, 1), so Int(Rnd*230)+103 is a whole number from 103 to
                 // 332. For example, Rnd 0.5 gives 115 + 103 = 218.
                 this.PictureBox2.Top = ((int)Math.Round(Conversion.Int(VBMath.Rnd() * 230) + 103D));
-                if (this.PictureBox3.Left <= -23)
-                {
-                    this.PictureBox3.Left = 1771;
-                    this.PictureBox3.Top = ((int)Math.Round(Conversion.Int(VBMath.Rnd() * 230) + 103D));
-                    if (this.PictureBox4.Left <= -23)
-                    {
-                        this.PictureBox4.Left = 1771;
-                        this.PictureBox4.Top = ((int)Math.Round(Conversion.Int(VBMath.Rnd() * 230) + 103D));
-                    }
-                }
+            }
+            if (this.PictureBox3.Left <= -23)
+            {
+                this.PictureBox3.Left = 1771;
+                this.PictureBox3.Top = ((int)Math.Round(Conversion.Int(VBMath.Rnd() * 230) + 103D));
+            }
+            if (this.PictureBox4.Left <= -23)
+            {
+                this.PictureBox4.Left = 1771;
+                this.PictureBox4.Top = ((int)Math.Round(Conversion.Int(VBMath.Rnd() * 230) + 103D));
             }
         }
     }
