@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using NAudio.CoreAudioApi;
 using System;
 using System.Collections.Generic;
@@ -25,8 +24,7 @@ namespace WindowsApp5
         {
             // Hooked before InitializeComponent so the device list fills on first Load.
             Load += new System.EventHandler(Form4_Load);
-            // The string is converted at run time and yields 0.
-            Score = Conversions.ToInteger("0");
+            Score = 0;
             InitializeComponent();
         }
 
