@@ -551,17 +551,17 @@ namespace WindowsApp5
                 this.PictureBox2.Left = 1771;
                 // Rnd gives values in [0, 1), so Int(Rnd*230)+103 is a whole number from 103 to
                 // 332. For example, Rnd 0.5 gives 115 + 103 = 218.
-                this.PictureBox2.Top = ((int)Math.Round(Conversion.Int(VBMath.Rnd() * 230) + 103D));
+                this.PictureBox2.Top = (int)Conversion.Int(VBMath.Rnd() * 230) + 103;
             }
             if (this.PictureBox3.Left <= -23)
             {
                 this.PictureBox3.Left = 1771;
-                this.PictureBox3.Top = ((int)Math.Round(Conversion.Int(VBMath.Rnd() * 230) + 103D));
+                this.PictureBox3.Top = (int)Conversion.Int(VBMath.Rnd() * 230) + 103;
             }
             if (this.PictureBox4.Left <= -23)
             {
                 this.PictureBox4.Left = 1771;
-                this.PictureBox4.Top = ((int)Math.Round(Conversion.Int(VBMath.Rnd() * 230) + 103D));
+                this.PictureBox4.Top = (int)Conversion.Int(VBMath.Rnd() * 230) + 103;
             }
         }
     }
